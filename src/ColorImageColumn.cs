@@ -21,7 +21,7 @@ public sealed class ColorImageColumn : DataGridViewImageColumn
 		set
 		{
 			// A null template passes this check.
-			bool isWrongType = value != null && !value.GetType().IsAssignableFrom(typeof(ColorImageCell));
+			bool isWrongType = value != null && !typeof(ColorImageCell).IsAssignableFrom(value.GetType());
 			if (isWrongType)
 			{
 				throw new InvalidCastException(ResourceStrings.ado(-824179773));

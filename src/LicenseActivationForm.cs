@@ -337,4 +337,50 @@ public sealed partial class LicenseActivationForm : Form
         public LicenseActivationForm Owner; // owner form
         public string SerialResult; // activation result
     }
+
+    private sealed partial class SerialActivator
+    {
+        /// <summary>
+        /// Before the request: Verify off and the wait cursor on.
+        /// </summary>
+        public void aer()
+        {
+            Owner.VerifyButton.Enabled = false;
+            Owner.UseWaitCursor = true;
+        }
+
+        /// <summary>
+        /// The key is accepted.
+        /// </summary>
+        public void aes()
+        {
+            Owner.ShowActivationSuccess();
+        }
+
+        /// <summary>
+        /// A "Local" reply: the licence file window, as in ActivateHardware.
+        /// </summary>
+        public void aet()
+        {
+            var dialog = new LicenseForm2();
+            dialog.Owner = Owner;
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                Owner.DialogResult = DialogResult.OK;
+                Owner.Close();
+            }
+            Owner.UseWaitCursor = false;
+            Owner.VerifyButton.Enabled = true;
+        }
+
+        /// <summary>
+        /// Any other reply: the key box comes back.
+        /// </summary>
+        public void aeu()
+        {
+            Owner.UseWaitCursor = false;
+            Owner.VerifyButton.Enabled = true;
+            Owner.ShowKeyInput();
+        }
+    }
 }

@@ -85,7 +85,7 @@ partial class LicenseForm
         this.b14.TabIndex = 114;
         this.b14.Text = "Purchase";
         this.b14.UseVisualStyleBackColor = false;
-        this.b14.Click += new System.EventHandler(this.b11_Click);
+        this.b14.Click += new System.EventHandler(this.PictureBox1_Click);
         // 
         // b11
         // 

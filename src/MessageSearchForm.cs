@@ -84,7 +84,7 @@ public sealed class MessageSearchForm : Form
         treeview.Nodes[0].ExpandAll();
     }
 
-    private TreeNode getLoadNode(FolderInfo folder)
+    internal static TreeNode getLoadNode(FolderInfo folder)
     {
         // Node text shows the item count, for example a folder with 12 items reads "Inbox (12)".
         // Name stays the bare display name.

@@ -17,7 +17,7 @@ public sealed class PstExportForm : Form
         this.storageSize = storageSize;
         this.personalStorage = storage;
         this.exportTreeView.Nodes.Clear();
-        this.exportTreeView.Nodes.Add((TreeNode)sourceTree.Nodes[6].Clone());
+        this.exportTreeView.Nodes.Add((TreeNode)sourceTree.Nodes[0].Clone());
         TreeNode root = this.exportTreeView.Nodes[0];
         root.ImageIndex = 0;
         root.SelectedImageIndex = 0;
@@ -866,17 +866,18 @@ public sealed class PstExportForm : Form
         this.importTypeComboBox.FormattingEnabled = true;
         this.importTypeComboBox.Items.AddRange(new object[]
         {
-            "*.msg",
-            "*.eml",
-            "*.html",
-            "*.mht",
-            "*.pdf"
+            ResourceStrings.ado(-824172918),
+            ResourceStrings.ado(-824173031),
+            ResourceStrings.ado(-824173174),
+            ResourceStrings.ado(-824173184),
+            ResourceStrings.ado(-824173142),
+            ResourceStrings.ado(-824173189)
         });
         this.importTypeComboBox.Location = new Point(26, 34);
         this.importTypeComboBox.Name = "cmb_OSTtype1";
         this.importTypeComboBox.Size = new Size(403, 23);
         this.importTypeComboBox.TabIndex = 1;
-        this.importTypeComboBox.Text = "*.msg";
+        this.importTypeComboBox.Text = ResourceStrings.ado(-824173031);
         this.importTypeComboBox.SelectedValueChanged += this.ImportTypeComboBox_SelectedValueChanged;
         this.saveFileDialog.Filter = "MSG Files|*.msg";
         this.exportAllOstRadioButton.AutoSize = true;
