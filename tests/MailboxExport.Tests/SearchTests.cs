@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Aspose.Email.Storage.Pst;
+using Xunit;
+
+public class SearchTests : IDisposable
+{
+    private readonly PersonalStorage storage = PersonalStorage.FromFile("sample.ost");
+    private readonly ModalWatcher watcher;
+    private readonly MessageSearchForm form;
+
+    public SearchTests()
+    {
+        watcher = new ModalWatcher(Answer);
+        form = new MessageSearchForm(storage.RootFolder, "sample", storage);
+        form.Show();
+    }
+
+    public void Dispose()
+    {
+        watcher.Dispose();
+        form.Dispose();
+        storage.Dispose();
+    }
+
+    [Fact]
+    public void FindsTheMessagesOfASenderInAFolder()
+    {
+        Check("Archive");
+        Gui.Field<RadioButton>(form, "radioButton2").Checked = true;
+        Gui.Field<TextBox>(form, "txtFrom").Text = "ali";
+
+        ListViewItem item = Assert.Single(Search());
+
+        Assert.Equal("Alice Martin <alice.martin@example.com>", item.SubItems[1].Text);
+        Assert.Equal("Bob Stone", item.SubItems[2].Text);
+        Assert.Equal("Old minutes", item.SubItems[3].Text);
+        Assert.Equal(1, item.ImageIndex);
+        // The count, then the resource text that is missing here.
+        Assert.Equal(new[] { "1" }, watcher.Messages);
+    }
+
+    [Fact]
+    public void AsksForAFolderAndForAFilterBeforeSearching()
+    {
+        Button search = Gui.Field<Button>(form, "btnSelect");
+        Gui.Click(search);
+        Check("Archive");
+        Gui.Click(search);
+
+        Assert.Equal(2, watcher.Messages.Count);
+        Assert.Equal(ThreadState.Unstarted, Gui.Field<Thread>(form, "myThread").ThreadState);
+        Assert.Empty(Gui.Field<ListView>(form, "listView1").Items);
+    }
+
+    /// <summary>Each filter over the folders given; every row as "subject:icon".</summary>
+    [Theory]
+    [InlineData("radioButton10", "txtTo", "carol", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3")]
+    [InlineData("radioButton2", "txtFrom", "ali", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Old minutes:1")]
+    [InlineData("radioButton2", "txtFrom", "example.com", "Inbox", "Your account summary:0")]
+    [InlineData("radioButton4", "txtSubject", "REPORT", "Projects,Sent Items,Archive", "Re: Quarterly report:0")]
+    [InlineData("radioButton5", "dtpEnd", "2026-11-01T00:00:00Z", "Projects,Sent Items,Archive", "Old minutes:1|Holiday photos:3")]
+    [InlineData("radioButton3", "dtpStart", "2026-11-05T12:00:00Z", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Budget figures \"final\":0")]
+    [InlineData("radioButton9", "dtpDate", "2026-11-02T10:02:00Z", "Projects,Sent Items,Archive", "Re: Quarterly report:0")]
+    [InlineData("radioButton6", null, null, "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Old minutes:1|Holiday photos:3")]
+    public void FiltersBy(string radio, string input, string value, string folders, string expected)
+    {
+        Check(folders.Split(','));
+        Gui.Field<RadioButton>(form, radio).Checked = true;
+        if (input != null && input.StartsWith("txt"))
+        {
+            Gui.Field<TextBox>(form, input).Text = value;
+        }
+        else if (input != null)
+        {
+            Gui.Field<DateTimePicker>(form, input).Value = DateTimeOffset.Parse(value).LocalDateTime;
+        }
+
+        IEnumerable<string> rows = Search().Select(item => item.SubItems[3].Text + ":" + item.ImageIndex);
+
+        Assert.Equal(expected, string.Join("|", rows));
+    }
+
+    [Fact]
+    public void ExportOfTheCheckedRowsStopsAtActivation()
+    {
+        Button export = Gui.Field<Button>(form, "btnMigrate");
+        Gui.Click(export);
+        Assert.Single(watcher.Messages);
+
+        Check("Archive");
+        Gui.Field<RadioButton>(form, "radioButton6").Checked = true;
+        Search()[0].Checked = true;
+        Gui.Click(export);
+
+        Assert.Equal(new[] { typeof(MessageExportForm), typeof(LicenseActivationForm) }, watcher.Forms.Select(f => f.GetType()));
+    }
+
+    /// <summary>MessageExportForm: OK, then close it once OK is done.</summary>
+    private static bool Answer(Form modal)
+    {
+        if (!(modal is MessageExportForm))
+        {
+            return false;
+        }
+        ModalWatcher.Later(modal, () =>
+        {
+            Gui.Click(Gui.Field<Button>(modal, "btnOk"));
+            modal.Close();
+        });
+        return true;
+    }
+
+    private void Check(params string[] folders)
+    {
+        TreeView tree = Gui.Field<TreeView>(form, "treeView1");
+        foreach (string folder in folders)
+        {
+            tree.Nodes.Find(folder, true)[0].Checked = true;
+        }
+    }
+
+    private List<ListViewItem> Search()
+    {
+        int messages = watcher.Messages.Count;
+        Gui.Click(Gui.Field<Button>(form, "btnSelect"));
+        Thread search = Gui.Field<Thread>(form, "myThread");
+        Gui.PumpUntil(() => !search.IsAlive && watcher.Messages.Count > messages);
+        return Gui.Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().ToList();
+    }
+}
