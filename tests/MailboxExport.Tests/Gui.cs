@@ -63,7 +63,10 @@ internal sealed class ModalWatcher : IDisposable
     /// <summary>Runs action on the form's own thread, once the timer's turn is over.</summary>
     public static void Later(Form form, Action action)
     {
-        form.BeginInvoke(new MethodInvoker(action));
+        if (!form.IsDisposed && form.IsHandleCreated)
+        {
+            form.BeginInvoke(new MethodInvoker(action));
+        }
     }
 
     public void Dispose()
