@@ -113,7 +113,7 @@ public sealed class ExportOptionsDialog : ExportProgressForm
                 TargetFolder(target, folder.Key, partFolders);
                 foreach (MapiMessage message in Messages(folder.Value))
                 {
-                    long size = MessageWriter.StoredSize(message);
+                    long size = limited ? MessageWriter.StoredSize(message) : 0;
                     if (partMessages > 0 && partBytes + size >= limitBytes)
                     {
                         target.Dispose();

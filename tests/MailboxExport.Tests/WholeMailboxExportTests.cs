@@ -62,15 +62,15 @@ public class WholeMailboxExportTests : IDisposable
 
     /// <summary>"Export All Folders" takes every folder, "Import All Messages" the checked ones.</summary>
     [Theory]
-    [InlineData(-824173337, "Inbox=Quarterly report|Lunch on Friday?|Your account summary;Inbox/Projects=Project kickoff, agenda: draft|Budget figures \"final\";Sent Items=Re: Quarterly report;Archive=Old minutes|Holiday photos")]
-    [InlineData(-824173271, "Archive=Old minutes|Holiday photos")]
-    public void ModesChooseTheFolders(int mode, string expected)
+    [InlineData(-824173337, -824173320, "Inbox=Quarterly report|Lunch on Friday?|Your account summary;Inbox/Projects=Project kickoff, agenda: draft|Budget figures \"final\";Sent Items=Re: Quarterly report;Archive=Old minutes|Holiday photos")]
+    [InlineData(-824173271, -824172906, "Archive=Old minutes|Holiday photos")]
+    public void ModesChooseTheFolders(int mode, int format, string expected)
     {
         TreeView tree = new TreeView();
         tree.Nodes.Add(MessageSearchForm.getLoadNode(sample.RootFolder));
         tree.Nodes.Find("Archive", true)[0].Checked = true;
 
-        Export(sample, tree, mode, limit: 0, trial: false);
+        Export(sample, tree, mode, limit: 0, trial: false, format: format);
 
         using (PersonalStorage pst = PersonalStorage.FromFile(Path.Combine(folder, "sample.pst")))
         {
@@ -119,9 +119,9 @@ public class WholeMailboxExportTests : IDisposable
     }
 
     /// <summary>A PST export as PstExportForm asks for it, limited to limit MB when limit is not 0.</summary>
-    private void Export(PersonalStorage storage, TreeView tree, int mode, int limit, bool trial)
+    private void Export(PersonalStorage storage, TreeView tree, int mode, int limit, bool trial, int format = -824172906)
     {
-        using (var dialog = new ExportOptionsDialog(storage, tree, "sample", "*.msg", folder, ResourceStrings.ado(mode), ResourceStrings.ado(-824172906), limit > 0, limit, "MB", trial))
+        using (var dialog = new ExportOptionsDialog(storage, tree, "sample", "*.msg", folder, ResourceStrings.ado(mode), ResourceStrings.ado(format), limit > 0, limit, "MB", trial))
         {
             Assert.Equal(DialogResult.OK, dialog.ShowDialog());
         }
