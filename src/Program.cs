@@ -21,13 +21,13 @@ internal static class Program
             {
                 if (command == "search")
                 {
-                    Application.Run(new MessageSearchForm(storage.RootFolder, name, storage));
+                    new MessageSearchForm(storage.RootFolder, name, storage).ShowDialog();
                 }
                 else
                 {
                     TreeView tree = new TreeView();
                     tree.Nodes.Add(MessageSearchForm.getLoadNode(storage.RootFolder));
-                    Application.Run(new PstExportForm(tree, storage.RootFolder, name, storage, new FileInfo(path).Length));
+                    new PstExportForm(tree, storage.RootFolder, name, storage, new FileInfo(path).Length).ShowDialog();
                 }
             }
         }
