@@ -54,9 +54,7 @@ namespace Aspose.Email.Storage.Pst
         /// <summary>Stores the message in this folder and returns its entry id.</summary>
         public string AddMessage(MapiMessage message)
         {
-            string entryId = EntryIdString + (ContentCount + 1).ToString("D6") + ".eml";
-            storage.AddMessage(entryId, message);
-            return entryId;
+            return storage.AddMessage(EntryIdString, message);
         }
     }
 }

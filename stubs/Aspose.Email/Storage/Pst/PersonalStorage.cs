@@ -68,13 +68,19 @@ namespace Aspose.Email.Storage.Pst
             entryNames.Add(folderPath);
         }
 
-        internal void AddMessage(string entryName, MapiMessage message)
+        /// <summary>
+        /// Stores the message in the folder as an .eml entry numbered by the archive's entry count,
+        /// which no earlier entry has taken; returns the entry's name.
+        /// </summary>
+        internal string AddMessage(string folderPath, MapiMessage message)
         {
+            string entryName = folderPath + (entryNames.Count + 1).ToString("D6") + ".eml";
             using (Stream stream = archive.CreateEntry(entryName).Open())
             {
                 message.Save(stream, SaveOptions.DefaultEml);
             }
             entryNames.Add(entryName);
+            return entryName;
         }
     }
 }
