@@ -160,6 +160,7 @@ internal static class MessageWriter
 
     private static string CsvField(string value)
     {
+        value = value ?? string.Empty;
         return value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value;
     }
 

@@ -46,9 +46,10 @@ namespace Aspose.Email.Mapi
             get { return string.Join("; ", mime.To.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name)); }
         }
 
+        /// <summary>The subject; null when the message has none, as the library documents.</summary>
         public string Subject
         {
-            get { return mime.Subject ?? string.Empty; }
+            get { return mime.Subject; }
         }
 
         /// <summary>The message's date in local time.</summary>
