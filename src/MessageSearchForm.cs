@@ -56,6 +56,14 @@ public sealed class MessageSearchForm : Form
     /// Holds the messages shown in listView1, in row order, for the export step.
     /// </summary>
     private List<MapiMessage> ListMapi = new List<MapiMessage>();
+    /// <summary>
+    /// The checked folders and the filter as they stood when Select was pressed. The search thread
+    /// reads these, not the controls, which belong to the UI thread and may change while it runs.
+    /// </summary>
+    private List<string> searchFolderNames = new List<string>();
+    private bool toChecked, fromChecked, subjectChecked, beforeChecked, afterChecked, onDayChecked, attachmentsChecked;
+    private string toText, fromText, subjectText;
+    private DateTime endValue, startValue, dateValue;
     private readonly ComponentResourceManager resources = new ComponentResourceManager(typeof(MessageSearchForm));
 
     public MessageSearchForm(FolderInfo parentFolder, string parentLabel, PersonalStorage thisStorage)
@@ -112,7 +120,6 @@ public sealed class MessageSearchForm : Form
     private void btnSelect_Click(object sender, EventArgs e)
     {
         btnSelect.Enabled = false;
-        myThread = new Thread(RunSearch);
         if (isSelected)
         {
             btnReset.Enabled = true;
@@ -126,8 +133,24 @@ public sealed class MessageSearchForm : Form
             }
             else
             {
+                searchFolderNames = new List<string>(selectedFolderNames);
+                toChecked = radioButton10.Checked;
+                fromChecked = radioButton2.Checked;
+                subjectChecked = radioButton4.Checked;
+                beforeChecked = radioButton5.Checked;
+                afterChecked = radioButton3.Checked;
+                onDayChecked = radioButton9.Checked;
+                attachmentsChecked = radioButton6.Checked;
+                toText = txtTo.Text;
+                fromText = txtFrom.Text;
+                subjectText = txtSubject.Text;
+                endValue = dtpEnd.Value;
+                startValue = dtpStart.Value;
+                dateValue = dtpDate.Value;
+                // Select stays off while the search runs; it comes back when the search reports
+                // its result or is aborted.
+                myThread = new Thread(RunSearch);
                 myThread.Start();
-                btnSelect.Enabled = true;
             }
         }
         else
@@ -148,7 +171,7 @@ public sealed class MessageSearchForm : Form
             // The list view is cleared before ListMapi so that both start empty together.
             Invoke(new MethodInvoker(loadListItem));
             ListMapi.Clear();
-            foreach (string i in selectedFolderNames)
+            foreach (string i in searchFolderNames)
             {
                 loadFolderData(rootFolder, i);
             }
@@ -164,7 +187,7 @@ public sealed class MessageSearchForm : Form
             }
 
             // Reset is only useful while a search runs, so it is disabled once results are
-            // reported.
+            // reported, and Select comes back.
             Invoke(new MethodInvoker(migrateOnFunc));
         }
         catch (Exception)
@@ -226,9 +249,9 @@ public sealed class MessageSearchForm : Form
                     // The radio buttons share groupBox1, so WinForms allows only one to be
                     // checked. Each branch below handles one filter, and if no radio is checked,
                     // nothing is added.
-                    if (radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                    if (toChecked && !fromChecked && !subjectChecked && !beforeChecked && !afterChecked && !onDayChecked && !attachmentsChecked)
                     {
-                        if (tempMapiMessage.DisplayTo.ToLower().Contains(txtTo.Text.ToLower()))
+                        if ((tempMapiMessage.DisplayTo ?? string.Empty).ToLower().Contains(toText.ToLower()))
                         {
                             // The list view must only be touched on the UI thread, so each match
                             // is added through Invoke. CreateMessageItem therefore also runs on
@@ -236,51 +259,51 @@ public sealed class MessageSearchForm : Form
                             Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                         }
                     }
-                    else if (!radioButton10.Checked && radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                    else if (!toChecked && fromChecked && !subjectChecked && !beforeChecked && !afterChecked && !onDayChecked && !attachmentsChecked)
                     {
                         // The sender's address is used only when SenderName is null. An empty but
                         // non-null name is still compared as a name.
-                        if (tempMapiMessage.SenderName != null ? tempMapiMessage.SenderName.ToLower().Contains(txtFrom.Text.ToLower()) : tempMapiMessage.SenderEmailAddress.ToLower().Contains(txtFrom.Text.ToLower()))
+                        if (tempMapiMessage.SenderName != null ? tempMapiMessage.SenderName.ToLower().Contains(fromText.ToLower()) : (tempMapiMessage.SenderEmailAddress ?? string.Empty).ToLower().Contains(fromText.ToLower()))
                         {
                             Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                         }
                     }
-                    else if (!radioButton10.Checked && !radioButton2.Checked && radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                    else if (!toChecked && !fromChecked && subjectChecked && !beforeChecked && !afterChecked && !onDayChecked && !attachmentsChecked)
                     {
-                        if (tempMapiMessage.Subject.ToLower().Contains(txtSubject.Text.ToLower()))
+                        if ((tempMapiMessage.Subject ?? string.Empty).ToLower().Contains(subjectText.ToLower()))
                         {
                             Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                         }
                     }
-                    else if (!radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                    else if (!toChecked && !fromChecked && !subjectChecked && beforeChecked && !afterChecked && !onDayChecked && !attachmentsChecked)
                     {
                         // The comparison includes the picker's time of day and is strict. For
                         // example, with the picker at 14:30, a message delivered the same day at
                         // 09:00 passes, but one delivered at exactly 14:30 does not.
-                        if (tempMapiMessage.DeliveryTime < dtpEnd.Value)
+                        if (tempMapiMessage.DeliveryTime < endValue)
                         {
                             Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                         }
                     }
-                    else if (!radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                    else if (!toChecked && !fromChecked && !subjectChecked && !beforeChecked && afterChecked && !onDayChecked && !attachmentsChecked)
                     {
                         // This is strict, like the end-date test: a message delivered exactly at
                         // the picker's value is excluded.
-                        if (tempMapiMessage.DeliveryTime > dtpStart.Value)
+                        if (tempMapiMessage.DeliveryTime > startValue)
                         {
                             Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                         }
                     }
-                    else if (!radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && radioButton9.Checked && !radioButton6.Checked)
+                    else if (!toChecked && !fromChecked && !subjectChecked && !beforeChecked && !afterChecked && onDayChecked && !attachmentsChecked)
                     {
                         // Comparing long date strings ignores the time of day, so any message
                         // delivered on the picked calendar day matches.
-                        if (tempMapiMessage.DeliveryTime.ToLongDateString() == dtpDate.Value.ToLongDateString())
+                        if (tempMapiMessage.DeliveryTime.ToLongDateString() == dateValue.ToLongDateString())
                         {
                             Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                         }
                     }
-                    else if (!radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && radioButton6.Checked)
+                    else if (!toChecked && !fromChecked && !subjectChecked && !beforeChecked && !afterChecked && !onDayChecked && attachmentsChecked)
                     {
                         if (tempMapiMessage.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
                         {
@@ -290,56 +313,61 @@ public sealed class MessageSearchForm : Form
                 }
 
                 // Only the direct subfolders of the matched folder are searched, not deeper
-                // levels.
+                // levels. A subfolder that is checked itself is searched under its own name.
                 if (selectedFolder.HasSubFolders)
                 {
                     foreach (var tempFolder in selectedFolder.GetSubFolders())
                     {
+                        if (searchFolderNames.Contains(tempFolder.DisplayName))
+                        {
+                            continue;
+                        }
+
                         foreach (MapiMessage tempMapiMessage in tempFolder.EnumerateMapiMessages())
                         {
-                            if (radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                            if (toChecked && !fromChecked && !subjectChecked && !beforeChecked && !afterChecked && !onDayChecked && !attachmentsChecked)
                             {
-                                if (tempMapiMessage.DisplayTo.ToLower().Contains(txtTo.Text.ToLower()))
+                                if ((tempMapiMessage.DisplayTo ?? string.Empty).ToLower().Contains(toText.ToLower()))
                                 {
                                     Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                                 }
                             }
-                            else if (!radioButton10.Checked && radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                            else if (!toChecked && fromChecked && !subjectChecked && !beforeChecked && !afterChecked && !onDayChecked && !attachmentsChecked)
                             {
-                                if (tempMapiMessage.SenderName != null ? tempMapiMessage.SenderName.ToLower().Contains(txtFrom.Text.ToLower()) : tempMapiMessage.SenderEmailAddress.ToLower().Contains(txtFrom.Text.ToLower()))
+                                if (tempMapiMessage.SenderName != null ? tempMapiMessage.SenderName.ToLower().Contains(fromText.ToLower()) : (tempMapiMessage.SenderEmailAddress ?? string.Empty).ToLower().Contains(fromText.ToLower()))
                                 {
                                     Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                                 }
                             }
-                            else if (!radioButton10.Checked && !radioButton2.Checked && radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                            else if (!toChecked && !fromChecked && subjectChecked && !beforeChecked && !afterChecked && !onDayChecked && !attachmentsChecked)
                             {
-                                if (tempMapiMessage.Subject.ToLower().Contains(txtSubject.Text.ToLower()))
+                                if ((tempMapiMessage.Subject ?? string.Empty).ToLower().Contains(subjectText.ToLower()))
                                 {
                                     Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                                 }
                             }
-                            else if (!radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                            else if (!toChecked && !fromChecked && !subjectChecked && beforeChecked && !afterChecked && !onDayChecked && !attachmentsChecked)
                             {
-                                if (tempMapiMessage.DeliveryTime < dtpEnd.Value)
+                                if (tempMapiMessage.DeliveryTime < endValue)
                                 {
                                     Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                                 }
                             }
-                            else if (!radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+                            else if (!toChecked && !fromChecked && !subjectChecked && !beforeChecked && afterChecked && !onDayChecked && !attachmentsChecked)
                             {
-                                if (tempMapiMessage.DeliveryTime > dtpStart.Value)
+                                if (tempMapiMessage.DeliveryTime > startValue)
                                 {
                                     Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                                 }
                             }
-                            else if (!radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && radioButton9.Checked && !radioButton6.Checked)
+                            else if (!toChecked && !fromChecked && !subjectChecked && !beforeChecked && !afterChecked && onDayChecked && !attachmentsChecked)
                             {
-                                if (tempMapiMessage.DeliveryTime.ToLongDateString() == dtpDate.Value.ToLongDateString())
+                                if (tempMapiMessage.DeliveryTime.ToLongDateString() == dateValue.ToLongDateString())
                                 {
                                     Invoke(new MethodInvoker(() => listView1.Items.Add(CreateMessageItem(tempMapiMessage))));
                                 }
                             }
-                            else if (!radioButton10.Checked && !radioButton2.Checked && !radioButton4.Checked && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && radioButton6.Checked)
+                            else if (!toChecked && !fromChecked && !subjectChecked && !beforeChecked && !afterChecked && !onDayChecked && attachmentsChecked)
                             {
                                 if (tempMapiMessage.Flags.HasFlag(MapiMessageFlags.MSGFLAG_HASATTACH))
                                 {
@@ -408,6 +436,8 @@ public sealed class MessageSearchForm : Form
             myThread.Abort();
         }
 
+        btnSelect.Enabled = true;
+
         if (ListMapi.Count > 0)
         {
             MessageBox.Show(ListMapi.Count.ToString() + Convert.ToString(resources.GetObject("str3")), Convert.ToString(resources.GetObject("str8")), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -444,6 +474,8 @@ public sealed class MessageSearchForm : Form
             myThread.Abort();
         }
 
+        btnSelect.Enabled = true;
+
         // Only top-level nodes are unchecked here. The AfterCheck cascade clears every descendant
         // and removes their names from selectedFolderNames.
         foreach (TreeNode loopNode in treeView1.Nodes)
@@ -468,9 +500,9 @@ public sealed class MessageSearchForm : Form
     {
         pictureBox1.Visible = false;
         isSelected = true;
-        // Only nodes other than treeView1.TopNode are recorded, so checking the root alone adds no
-        // name. Its descendants still get added through the cascade below.
-        if (e.Node != treeView1.TopNode)
+        // Only nodes other than the root are recorded, so checking the root alone adds no name. Its
+        // descendants still get added through the cascade below.
+        if (e.Node != treeView1.Nodes[0])
         {
             // The Contains test keeps a name from being listed twice when the cascade and a direct
             // click both check the same node.
@@ -842,7 +874,7 @@ public sealed class MessageSearchForm : Form
         radioButton2.Name = Convert.ToString(resources.GetObject("radioButton2.Name"));
         radioButton2.Size = new Size(56, 17);
         radioButton2.TabIndex = 15;
-        radioButton2.Text = Convert.ToString(resources.GetObject("radioButton1.Text"));
+        radioButton2.Text = Convert.ToString(resources.GetObject("radioButton2.Text"));
         radioButton2.UseVisualStyleBackColor = true;
         radioButton2.CheckedChanged += new EventHandler(this.radioButton2_CheckedChanged);
         btnClear.BackColor = Color.FromArgb(53, 146, 161);
@@ -868,7 +900,7 @@ public sealed class MessageSearchForm : Form
         radioButton6.Name = Convert.ToString(resources.GetObject("radioButton6.Name"));
         radioButton6.Size = new Size(106, 17);
         radioButton6.TabIndex = 15;
-        radioButton6.Text = Convert.ToString(resources.GetObject("radioButton9.Text"));
+        radioButton6.Text = Convert.ToString(resources.GetObject("radioButton6.Text"));
         radioButton6.UseVisualStyleBackColor = true;
         btnMigrate.BackColor = Color.FromArgb(53, 146, 161);
         btnMigrate.FlatStyle = FlatStyle.Flat;
@@ -955,5 +987,6 @@ public sealed class MessageSearchForm : Form
     private void migrateOnFunc()
     {
         btnReset.Enabled = false;
+        btnSelect.Enabled = true;
     }
 }

@@ -4,13 +4,14 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Aspose.Email.Storage.Pst;
+using MimeKit;
 using Xunit;
 
 public class SearchTests : IDisposable
 {
-    private readonly PersonalStorage storage = PersonalStorage.FromFile("sample.ost");
+    private PersonalStorage storage = PersonalStorage.FromFile("sample.ost");
     private readonly ModalWatcher watcher;
-    private readonly MessageSearchForm form;
+    private MessageSearchForm form;
 
     public SearchTests()
     {
@@ -52,7 +53,7 @@ public class SearchTests : IDisposable
         Gui.Click(search);
 
         Assert.Equal(2, watcher.Messages.Count);
-        Assert.Equal(ThreadState.Unstarted, Gui.Field<Thread>(form, "myThread").ThreadState);
+        Assert.Null(Gui.Field<Thread>(form, "myThread"));
         Assert.Empty(Gui.Field<ListView>(form, "listView1").Items);
     }
 
@@ -66,6 +67,7 @@ public class SearchTests : IDisposable
     [InlineData("radioButton3", "dtpStart", "2026-11-05T12:00:00Z", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Budget figures \"final\":0")]
     [InlineData("radioButton9", "dtpDate", "2026-11-02T10:02:00Z", "Projects,Sent Items,Archive", "Re: Quarterly report:0")]
     [InlineData("radioButton6", null, null, "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Old minutes:1|Holiday photos:3")]
+    [InlineData("radioButton6", null, null, "Inbox", "Quarterly report:1|Project kickoff, agenda: draft:3")]
     public void FiltersBy(string radio, string input, string value, string folders, string expected)
     {
         Check(folders.Split(','));
@@ -82,6 +84,47 @@ public class SearchTests : IDisposable
         IEnumerable<string> rows = Search().Select(item => item.SubItems[3].Text + ":" + item.ImageIndex);
 
         Assert.Equal(expected, string.Join("|", rows));
+    }
+
+    [Fact]
+    public void KeepsTheFilterThatTheSearchStartedWith()
+    {
+        Check("Archive");
+        Gui.Field<RadioButton>(form, "radioButton2").Checked = true;
+        TextBox from = Gui.Field<TextBox>(form, "txtFrom");
+        from.Text = "ali";
+
+        ListViewItem item = Assert.Single(Search(() => from.Text = "nobody"));
+
+        Assert.Equal("Old minutes", item.SubItems[3].Text);
+    }
+
+    [Fact]
+    public void SearchesTheTopFolderOfAScrolledTree()
+    {
+        Open(TestMailbox.Write(TestMailbox.NewFolder(), Enumerable.Range(10, 60).Select(n => TestMailbox.Message("Folder " + n)), m => m.Subject));
+        TreeView tree = Gui.Field<TreeView>(form, "treeView1");
+        tree.Nodes.Find("Folder 69", true)[0].EnsureVisible();
+        TreeNode top = tree.TopNode;
+        Assert.NotSame(tree.Nodes[0], top);
+        top.Checked = true;
+        Gui.Field<RadioButton>(form, "radioButton4").Checked = true;
+        Gui.Field<TextBox>(form, "txtSubject").Text = "folder";
+
+        Assert.Equal(top.Name, Assert.Single(Search()).SubItems[3].Text);
+    }
+
+    [Fact]
+    public void SearchesPastAMessageWithoutSubject()
+    {
+        MimeMessage untitled = TestMailbox.Message("Untitled");
+        untitled.Headers.Remove(HeaderId.Subject);
+        Open(TestMailbox.Write(TestMailbox.NewFolder(), new[] { untitled, TestMailbox.Message("Weekly report") }));
+        Check("Inbox");
+        Gui.Field<RadioButton>(form, "radioButton4").Checked = true;
+        Gui.Field<TextBox>(form, "txtSubject").Text = "report";
+
+        Assert.Equal("Weekly report", Assert.Single(Search()).SubItems[3].Text);
     }
 
     [Fact]
@@ -123,12 +166,28 @@ public class SearchTests : IDisposable
         }
     }
 
-    private List<ListViewItem> Search()
+    /// <summary>Opens the search window on another mailbox instead of the sample.</summary>
+    private void Open(string mailbox)
+    {
+        form.Dispose();
+        storage.Dispose();
+        storage = PersonalStorage.FromFile(mailbox);
+        form = new MessageSearchForm(storage.RootFolder, "test", storage);
+        form.Show();
+    }
+
+    /// <summary>Presses Select, does whileRunning before the search has read anything, then waits for its count.</summary>
+    private List<ListViewItem> Search(Action whileRunning = null)
     {
         int messages = watcher.Messages.Count;
-        Gui.Click(Gui.Field<Button>(form, "btnSelect"));
+        Button select = Gui.Field<Button>(form, "btnSelect");
+        Gui.Click(select);
         Thread search = Gui.Field<Thread>(form, "myThread");
+        // Select stays off until the search has reported.
+        Assert.False(select.Enabled);
+        whileRunning?.Invoke();
         Gui.PumpUntil(() => !search.IsAlive && watcher.Messages.Count > messages);
+        Assert.True(select.Enabled);
         return Gui.Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().ToList();
     }
 }

@@ -35,17 +35,25 @@ internal static class TestMailbox
         return message;
     }
 
-    /// <summary>Writes folder/test.ost with one folder, Inbox, that holds the messages.</summary>
-    public static string Write(string folder, IEnumerable<MimeMessage> messages)
+    /// <summary>
+    /// Writes folder/test.ost in which each message is in the folder below the root that folderOf
+    /// names; without folderOf, all are in Inbox.
+    /// </summary>
+    public static string Write(string folder, IEnumerable<MimeMessage> messages, Func<MimeMessage, string> folderOf = null)
     {
         string path = Path.Combine(folder, "test.ost");
         using (var archive = new ZipArchive(File.Create(path), ZipArchiveMode.Create))
         {
-            archive.CreateEntry("Inbox/");
+            var folders = new HashSet<string>();
             int number = 0;
             foreach (MimeMessage message in messages)
             {
-                using (Stream entry = archive.CreateEntry("Inbox/" + (++number).ToString("D6") + ".eml").Open())
+                string name = folderOf == null ? "Inbox" : folderOf(message);
+                if (folders.Add(name))
+                {
+                    archive.CreateEntry(name + "/");
+                }
+                using (Stream entry = archive.CreateEntry(name + "/" + (++number).ToString("D6") + ".eml").Open())
                 {
                     message.WriteTo(entry);
                 }
