@@ -45,6 +45,8 @@ public sealed class MessageExportForm : System.Windows.Forms.Form
 
     public MessageExportForm(MapiMessage lMsg)
     {
+        InitializeComponent();
+
         listMsg.Add(lMsg);
     }
 
@@ -108,7 +110,7 @@ public sealed class MessageExportForm : System.Windows.Forms.Form
         }
 
         // The button stays disabled while the modal export window runs, so the export cannot be
-        // started twice. Both paths reach the re-enable at the end.
+        // started twice. Each path turns it back on before it leaves.
         btnOk.Enabled = false;
         if (txtPath.Text == string.Empty || txtPath.Text == null)
         {
@@ -132,45 +134,55 @@ public sealed class MessageExportForm : System.Windows.Forms.Form
             {
                 FormatExportForm ss = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt2);
                 ss.ShowDialog();
+                ss.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt3)
             {
                 FormatExportForm ss = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt4);
                 ss.ShowDialog();
+                ss.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt5)
             {
                 FormatExportForm s3 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt6);
                 s3.ShowDialog();
+                s3.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt7)
             {
                 FormatExportForm s4 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt8);
                 s4.ShowDialog();
+                s4.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt9)
             {
                 FormatExportForm s50 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt10);
                 s50.ShowDialog();
+                s50.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt11)
             {
                 FormatExportForm s6 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt12);
                 s6.ShowDialog();
+                s6.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt13)
             {
                 FormatExportForm s7 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt14);
                 s7.ShowDialog();
+                s7.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt15)
             {
                 FormatExportForm s8 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt16);
                 s8.ShowDialog();
+                s8.Dispose();
             }
             else
             {
                 MessageBox.Show(ResourceStrings.bl2, ResourceStrings.t3, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                btnOk.Enabled = true;
+                return;
             }
             Close();
             MessageBox.Show(ResourceStrings.bl3, ResourceStrings.t3, MessageBoxButtons.OK, MessageBoxIcon.Information);

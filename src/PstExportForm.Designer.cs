@@ -60,6 +60,7 @@ public sealed class PstExportForm : Form
         {
             ShowInfo(failedMessage);
         }
+        dialog.Dispose();
     }
 
     private void RunExport()
@@ -101,6 +102,7 @@ public sealed class PstExportForm : Form
         }
         else if (this.allMessagesRadioButton.Checked)
         {
+            this.hasCheckedFolders = false;
             this.FindCheckedNodes(this.exportTreeView.Nodes[0]);
             if (this.hasCheckedFolders)
             {

@@ -142,6 +142,17 @@ public class SearchTests : IDisposable
         Assert.Equal(new[] { typeof(MessageExportForm), typeof(LicenseActivationForm) }, watcher.Forms.Select(f => f.GetType()));
     }
 
+    [Fact]
+    public void ExportOfOneMessageStopsAtActivation()
+    {
+        using (var export = new MessageExportForm(TestMailbox.Messages(storage, "Archive")[0]))
+        {
+            Gui.Click(Gui.Field<Button>(export, "btnOk"));
+        }
+
+        Assert.IsType<LicenseActivationForm>(Assert.Single(watcher.Forms));
+    }
+
     /// <summary>MessageExportForm: OK, then close it once OK is done.</summary>
     private static bool Answer(Form modal)
     {
