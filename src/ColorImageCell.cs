@@ -11,12 +11,12 @@ public class ColorImageCell : DataGridViewImageCell
 {
     private Color tint = ColorImageColumn.DefaultTint;
 
-    public Color ju()
+    public Color Tint()
     {
         return tint;
     }
 
-    public void ju(Color value)
+    public void Tint(Color value)
     {
         tint = value;
         if (DataGridView != null && RowIndex >= 0)
@@ -26,7 +26,7 @@ public class ColorImageCell : DataGridViewImageCell
     }
 
     /// <summary>Sets the tint of row rowIndex's cell, which may be shared, without redrawing it.</summary>
-    public void ju(int rowIndex, Color value)
+    public void Tint(int rowIndex, Color value)
     {
         tint = value;
     }

@@ -15,14 +15,12 @@ public sealed class ColorImageColumn : DataGridViewImageColumn
 	{
 		get
 		{
-			DataGridViewCell template = base.CellTemplate;
-			return template;
+			return base.CellTemplate;
 		}
 		set
 		{
 			// A null template passes this check.
-			bool isWrongType = value != null && !typeof(ColorImageCell).IsAssignableFrom(value.GetType());
-			if (isWrongType)
+			if (value != null && !typeof(ColorImageCell).IsAssignableFrom(value.GetType()))
 			{
 				throw new InvalidCastException(ResourceStrings.ado(-824179773));
 			}
@@ -32,26 +30,22 @@ public sealed class ColorImageColumn : DataGridViewImageColumn
 
 	public Color Tint()
 	{
-		bool noTemplate = ColorCellTemplate() == null;
-		if (noTemplate)
+		if (ColorCellTemplate() == null)
 		{
 			throw new InvalidOperationException(ResourceStrings.ado(-824179718));
 		}
-		Color tint = ColorCellTemplate().ju();
-		return tint;
+		return ColorCellTemplate().Tint();
 	}
 
 	public void Tint(Color tint)
 	{
-		bool noTemplate = ColorCellTemplate() == null;
-		if (noTemplate)
+		if (ColorCellTemplate() == null)
 		{
 			throw new InvalidOperationException(ResourceStrings.ado(-824179718));
 		}
 		// The template changes first, so rows added later start with the new tint.
-		ColorCellTemplate().ju(tint);
-		bool hasGrid = DataGridView != null;
-		if (hasGrid)
+		ColorCellTemplate().Tint(tint);
+		if (DataGridView != null)
 		{
 			DataGridViewRowCollection rows = DataGridView.Rows;
 			int count = rows.Count;
@@ -61,10 +55,9 @@ public sealed class ColorImageColumn : DataGridViewImageColumn
 				// its own, so the loop index goes with each update.
 				DataGridViewRow row = rows.SharedRow(rowIndex);
 				ColorImageCell cell = row.Cells[Index] as ColorImageCell;
-				bool isColorCell = cell != null;
-				if (isColorCell)
+				if (cell != null)
 				{
-					cell.ju(rowIndex, tint);
+					cell.Tint(rowIndex, tint);
 				}
 			}
 			// Redraws once, after every row is updated.
@@ -74,7 +67,6 @@ public sealed class ColorImageColumn : DataGridViewImageColumn
 
 	private ColorImageCell ColorCellTemplate()
 	{
-		ColorImageCell template = (ColorImageCell)CellTemplate;
-		return template;
+		return (ColorImageCell)CellTemplate;
 	}
 }
