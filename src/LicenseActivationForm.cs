@@ -34,8 +34,7 @@ public sealed partial class LicenseActivationForm : Form
     /// </summary>
     private void VerifyButton_Click(object sender, EventArgs e)
     {
-        bool keyInputVisible = KeyTextBox.Visible;
-        if (keyInputVisible)
+        if (KeyTextBox.Visible)
         {
             StartSerialActivation();
         }
@@ -121,19 +120,19 @@ public sealed partial class LicenseActivationForm : Form
         var licenseData = Encoding.ASCII.GetBytes("LICENSE_DATA_PLACEHOLDER");
         var licensing = new TLLInterface(licenseData, "LICENSE_KEY_PLACEHOLDER", true);
         licensing.HWID.EnableMoreDistinctMode = true;
-        Invoke(new MethodInvoker(activator.aer));
+        Invoke(new MethodInvoker(activator.BeginActivation));
         activator.SerialResult = licensing.ActivateSerial(KeyTextBox.Text, string.Empty, string.Empty, string.Empty);
         if (activator.SerialResult == "OK")
         {
-            Invoke(new MethodInvoker(activator.aes));
+            Invoke(new MethodInvoker(activator.ShowActivationSuccess));
         }
         else if (activator.SerialResult.StartsWith("Local"))
         {
-            Invoke(new MethodInvoker(activator.aet));
+            Invoke(new MethodInvoker(activator.ShowLicenseDialog));
         }
         else
         {
-            Invoke(new MethodInvoker(activator.aeu));
+            Invoke(new MethodInvoker(activator.ShowKeyInput));
         }
     }
 
@@ -189,8 +188,7 @@ public sealed partial class LicenseActivationForm : Form
 
     protected override void Dispose(bool disposing)
     {
-        bool disposeComponents = disposing && components != null;
-        if (disposeComponents) { components.Dispose(); }
+        if (disposing && components != null) { components.Dispose(); }
         base.Dispose(disposing);
     }
 
@@ -291,7 +289,7 @@ public sealed partial class LicenseActivationForm : Form
         SidePanel.Size = new System.Drawing.Size(132, 328);
         SidePanel.TabIndex = 106;
         SidePictureBox.BackColor = System.Drawing.Color.FromArgb(210, 227, 235);
-        SidePictureBox.Image = (System.Drawing.Image)ImageResources.zv();
+        SidePictureBox.Image = ImageResources.zv();
         SidePictureBox.Location = new System.Drawing.Point(26, 12);
         SidePictureBox.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
         SidePictureBox.Name = "cll";
@@ -343,7 +341,7 @@ public sealed partial class LicenseActivationForm : Form
         /// <summary>
         /// Before the request: Verify off and the wait cursor on.
         /// </summary>
-        public void aer()
+        public void BeginActivation()
         {
             Owner.VerifyButton.Enabled = false;
             Owner.UseWaitCursor = true;
@@ -352,7 +350,7 @@ public sealed partial class LicenseActivationForm : Form
         /// <summary>
         /// The key is accepted.
         /// </summary>
-        public void aes()
+        public void ShowActivationSuccess()
         {
             Owner.ShowActivationSuccess();
         }
@@ -360,7 +358,7 @@ public sealed partial class LicenseActivationForm : Form
         /// <summary>
         /// A "Local" reply: the licence file window, as in ActivateHardware.
         /// </summary>
-        public void aet()
+        public void ShowLicenseDialog()
         {
             var dialog = new LicenseForm2();
             dialog.Owner = Owner;
@@ -376,7 +374,7 @@ public sealed partial class LicenseActivationForm : Form
         /// <summary>
         /// Any other reply: the key box comes back.
         /// </summary>
-        public void aeu()
+        public void ShowKeyInput()
         {
             Owner.UseWaitCursor = false;
             Owner.VerifyButton.Enabled = true;
