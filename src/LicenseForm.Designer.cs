@@ -28,20 +28,20 @@ partial class LicenseForm
     {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LicenseForm));
         this.TrialButton = new System.Windows.Forms.Button();
-        this.b13 = new System.Windows.Forms.Button();
-        this.b14 = new System.Windows.Forms.Button();
-        this.b11 = new System.Windows.Forms.Button();
-        this.cb1 = new System.Windows.Forms.RadioButton();
+        this.CancelActivationButton = new System.Windows.Forms.Button();
+        this.PurchaseButton = new System.Windows.Forms.Button();
+        this.ReadFileButton = new System.Windows.Forms.Button();
+        this.HardwareCodeRadioButton = new System.Windows.Forms.RadioButton();
         this.SerialTextBox = new System.Windows.Forms.TextBox();
-        this.cb4 = new System.Windows.Forms.RadioButton();
+        this.ProductKeyRadioButton = new System.Windows.Forms.RadioButton();
         this.label3 = new System.Windows.Forms.Label();
         this.label2 = new System.Windows.Forms.Label();
         this.label1 = new System.Windows.Forms.Label();
-        this.cb3 = new System.Windows.Forms.RadioButton();
+        this.TrialRadioButton = new System.Windows.Forms.RadioButton();
         this.panel1 = new System.Windows.Forms.Panel();
-        this.pb1 = new System.Windows.Forms.PictureBox();
+        this.SidePictureBox = new System.Windows.Forms.PictureBox();
         this.panel1.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.pb1)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.SidePictureBox)).BeginInit();
         this.SuspendLayout();
         // 
         // TrialButton
@@ -57,61 +57,61 @@ partial class LicenseForm
         this.TrialButton.UseVisualStyleBackColor = false;
         this.TrialButton.Click += new System.EventHandler(this.TrialButton_Click);
         // 
-        // b13
+        // CancelActivationButton
         // 
-        this.b13.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(119)))), ((int)(((byte)(208)))));
-        this.b13.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.b13.Font = new System.Drawing.Font("Segoe UI", 9.75F);
-        this.b13.ForeColor = System.Drawing.Color.White;
-        this.b13.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-        this.b13.Location = new System.Drawing.Point(469, 281);
-        this.b13.Name = "b13";
-        this.b13.Size = new System.Drawing.Size(86, 28);
-        this.b13.TabIndex = 115;
-        this.b13.Text = "Cancel";
-        this.b13.UseVisualStyleBackColor = false;
-        this.b13.Click += new System.EventHandler(this.cb3_CheckedChanged);
+        this.CancelActivationButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(119)))), ((int)(((byte)(208)))));
+        this.CancelActivationButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.CancelActivationButton.Font = new System.Drawing.Font("Segoe UI", 9.75F);
+        this.CancelActivationButton.ForeColor = System.Drawing.Color.White;
+        this.CancelActivationButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+        this.CancelActivationButton.Location = new System.Drawing.Point(469, 281);
+        this.CancelActivationButton.Name = "b13";
+        this.CancelActivationButton.Size = new System.Drawing.Size(86, 28);
+        this.CancelActivationButton.TabIndex = 115;
+        this.CancelActivationButton.Text = "Cancel";
+        this.CancelActivationButton.UseVisualStyleBackColor = false;
+        this.CancelActivationButton.Click += new System.EventHandler(this.CancelActivationButton_Click);
         // 
-        // b14
+        // PurchaseButton
         // 
-        this.b14.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(119)))), ((int)(((byte)(208)))));
-        this.b14.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.b14.Font = new System.Drawing.Font("Segoe UI", 9.75F);
-        this.b14.ForeColor = System.Drawing.Color.White;
-        this.b14.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-        this.b14.Location = new System.Drawing.Point(363, 281);
-        this.b14.Name = "b14";
-        this.b14.Size = new System.Drawing.Size(86, 28);
-        this.b14.TabIndex = 114;
-        this.b14.Text = "Purchase";
-        this.b14.UseVisualStyleBackColor = false;
-        this.b14.Click += new System.EventHandler(this.PictureBox1_Click);
+        this.PurchaseButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(119)))), ((int)(((byte)(208)))));
+        this.PurchaseButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.PurchaseButton.Font = new System.Drawing.Font("Segoe UI", 9.75F);
+        this.PurchaseButton.ForeColor = System.Drawing.Color.White;
+        this.PurchaseButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+        this.PurchaseButton.Location = new System.Drawing.Point(363, 281);
+        this.PurchaseButton.Name = "b14";
+        this.PurchaseButton.Size = new System.Drawing.Size(86, 28);
+        this.PurchaseButton.TabIndex = 114;
+        this.PurchaseButton.Text = "Purchase";
+        this.PurchaseButton.UseVisualStyleBackColor = false;
+        this.PurchaseButton.Click += new System.EventHandler(this.PurchaseButton_Click);
         // 
-        // b11
+        // ReadFileButton
         // 
-        this.b11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(119)))), ((int)(((byte)(208)))));
-        this.b11.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        this.b11.Font = new System.Drawing.Font("Segoe UI", 9.75F);
-        this.b11.ForeColor = System.Drawing.Color.White;
-        this.b11.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-        this.b11.Location = new System.Drawing.Point(363, 197);
-        this.b11.Name = "b11";
-        this.b11.Size = new System.Drawing.Size(86, 28);
-        this.b11.TabIndex = 113;
-        this.b11.Text = "Read File";
-        this.b11.UseVisualStyleBackColor = false;
-        this.b11.Click += new System.EventHandler(this.cb2_CheckedChanged);
+        this.ReadFileButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(119)))), ((int)(((byte)(208)))));
+        this.ReadFileButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+        this.ReadFileButton.Font = new System.Drawing.Font("Segoe UI", 9.75F);
+        this.ReadFileButton.ForeColor = System.Drawing.Color.White;
+        this.ReadFileButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+        this.ReadFileButton.Location = new System.Drawing.Point(363, 197);
+        this.ReadFileButton.Name = "b11";
+        this.ReadFileButton.Size = new System.Drawing.Size(86, 28);
+        this.ReadFileButton.TabIndex = 113;
+        this.ReadFileButton.Text = "Read File";
+        this.ReadFileButton.UseVisualStyleBackColor = false;
+        this.ReadFileButton.Click += new System.EventHandler(this.ReadFileButton_Click);
         // 
-        // cb1
+        // HardwareCodeRadioButton
         // 
-        this.cb1.AutoSize = true;
-        this.cb1.Location = new System.Drawing.Point(155, 242);
-        this.cb1.Name = "cb1";
-        this.cb1.Size = new System.Drawing.Size(114, 17);
-        this.cb1.TabIndex = 112;
-        this.cb1.Text = "Activate HW Code";
-        this.cb1.UseVisualStyleBackColor = true;
-        this.cb1.CheckedChanged += new System.EventHandler(this.cb4_CheckedChanged);
+        this.HardwareCodeRadioButton.AutoSize = true;
+        this.HardwareCodeRadioButton.Location = new System.Drawing.Point(155, 242);
+        this.HardwareCodeRadioButton.Name = "cb1";
+        this.HardwareCodeRadioButton.Size = new System.Drawing.Size(114, 17);
+        this.HardwareCodeRadioButton.TabIndex = 112;
+        this.HardwareCodeRadioButton.Text = "Activate HW Code";
+        this.HardwareCodeRadioButton.UseVisualStyleBackColor = true;
+        this.HardwareCodeRadioButton.CheckedChanged += new System.EventHandler(this.HardwareCodeRadioButton_CheckedChanged);
         // 
         // SerialTextBox
         // 
@@ -120,16 +120,16 @@ partial class LicenseForm
         this.SerialTextBox.Size = new System.Drawing.Size(177, 20);
         this.SerialTextBox.TabIndex = 106;
         // 
-        // cb4
+        // ProductKeyRadioButton
         // 
-        this.cb4.AutoSize = true;
-        this.cb4.Location = new System.Drawing.Point(155, 175);
-        this.cb4.Name = "cb4";
-        this.cb4.Size = new System.Drawing.Size(287, 17);
-        this.cb4.TabIndex = 111;
-        this.cb4.Text = "Activate Product Key Read it from File or type it manually";
-        this.cb4.UseVisualStyleBackColor = true;
-        this.cb4.CheckedChanged += new System.EventHandler(this.cb1_CheckedChanged);
+        this.ProductKeyRadioButton.AutoSize = true;
+        this.ProductKeyRadioButton.Location = new System.Drawing.Point(155, 175);
+        this.ProductKeyRadioButton.Name = "cb4";
+        this.ProductKeyRadioButton.Size = new System.Drawing.Size(287, 17);
+        this.ProductKeyRadioButton.TabIndex = 111;
+        this.ProductKeyRadioButton.Text = "Activate Product Key Read it from File or type it manually";
+        this.ProductKeyRadioButton.UseVisualStyleBackColor = true;
+        this.ProductKeyRadioButton.CheckedChanged += new System.EventHandler(this.ProductKeyRadioButton_CheckedChanged);
         // 
         // label3
         // 
@@ -164,38 +164,38 @@ partial class LicenseForm
         this.label1.TabIndex = 108;
         this.label1.Text = "Trial Version";
         // 
-        // cb3
+        // TrialRadioButton
         // 
-        this.cb3.AutoSize = true;
-        this.cb3.Checked = true;
-        this.cb3.Location = new System.Drawing.Point(155, 131);
-        this.cb3.Name = "cb3";
-        this.cb3.Size = new System.Drawing.Size(128, 17);
-        this.cb3.TabIndex = 116;
-        this.cb3.TabStop = true;
-        this.cb3.Text = "Use 14 Days Trial only";
-        this.cb3.UseVisualStyleBackColor = true;
-        this.cb3.CheckedChanged += new System.EventHandler(this.TXTRefresh);
+        this.TrialRadioButton.AutoSize = true;
+        this.TrialRadioButton.Checked = true;
+        this.TrialRadioButton.Location = new System.Drawing.Point(155, 131);
+        this.TrialRadioButton.Name = "cb3";
+        this.TrialRadioButton.Size = new System.Drawing.Size(128, 17);
+        this.TrialRadioButton.TabIndex = 116;
+        this.TrialRadioButton.TabStop = true;
+        this.TrialRadioButton.Text = "Use 14 Days Trial only";
+        this.TrialRadioButton.UseVisualStyleBackColor = true;
+        this.TrialRadioButton.CheckedChanged += new System.EventHandler(this.TrialRadioButton_CheckedChanged);
         // 
         // panel1
         // 
         this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(227)))), ((int)(((byte)(235)))));
-        this.panel1.Controls.Add(this.pb1);
+        this.panel1.Controls.Add(this.SidePictureBox);
         this.panel1.Location = new System.Drawing.Point(0, -1);
         this.panel1.Name = "panel1";
         this.panel1.Size = new System.Drawing.Size(132, 328);
         this.panel1.TabIndex = 117;
         // 
-        // pb1
+        // SidePictureBox
         // 
-        this.pb1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(227)))), ((int)(((byte)(235)))));
-        this.pb1.Image = ImageResources.exchpstt;
-        this.pb1.Location = new System.Drawing.Point(26, 12);
-        this.pb1.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-        this.pb1.Name = "pb1";
-        this.pb1.Size = new System.Drawing.Size(82, 298);
-        this.pb1.TabIndex = 0;
-        this.pb1.TabStop = false;
+        this.SidePictureBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(227)))), ((int)(((byte)(235)))));
+        this.SidePictureBox.Image = ImageResources.exchpstt;
+        this.SidePictureBox.Location = new System.Drawing.Point(26, 12);
+        this.SidePictureBox.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+        this.SidePictureBox.Name = "pb1";
+        this.SidePictureBox.Size = new System.Drawing.Size(82, 298);
+        this.SidePictureBox.TabIndex = 0;
+        this.SidePictureBox.TabStop = false;
         // 
         // LicenseForm
         // 
@@ -204,14 +204,14 @@ partial class LicenseForm
         this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(191)))), ((int)(((byte)(219)))), ((int)(((byte)(255)))));
         this.ClientSize = new System.Drawing.Size(569, 323);
         this.Controls.Add(this.panel1);
-        this.Controls.Add(this.cb3);
-        this.Controls.Add(this.b13);
+        this.Controls.Add(this.TrialRadioButton);
+        this.Controls.Add(this.CancelActivationButton);
         this.Controls.Add(this.TrialButton);
-        this.Controls.Add(this.b14);
-        this.Controls.Add(this.b11);
-        this.Controls.Add(this.cb1);
+        this.Controls.Add(this.PurchaseButton);
+        this.Controls.Add(this.ReadFileButton);
+        this.Controls.Add(this.HardwareCodeRadioButton);
         this.Controls.Add(this.SerialTextBox);
-        this.Controls.Add(this.cb4);
+        this.Controls.Add(this.ProductKeyRadioButton);
         this.Controls.Add(this.label3);
         this.Controls.Add(this.label2);
         this.Controls.Add(this.label1);
@@ -222,7 +222,7 @@ partial class LicenseForm
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "Trial Activation";
         this.panel1.ResumeLayout(false);
-        ((System.ComponentModel.ISupportInitialize)(this.pb1)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.SidePictureBox)).EndInit();
         this.ResumeLayout(false);
         this.PerformLayout();
 
@@ -230,16 +230,16 @@ partial class LicenseForm
 
     #endregion
     internal System.Windows.Forms.Button TrialButton;
-    private System.Windows.Forms.Button b13;
-    private System.Windows.Forms.Button b14;
-    private System.Windows.Forms.Button b11;
-    private System.Windows.Forms.RadioButton cb1;
+    private System.Windows.Forms.Button CancelActivationButton;
+    private System.Windows.Forms.Button PurchaseButton;
+    private System.Windows.Forms.Button ReadFileButton;
+    private System.Windows.Forms.RadioButton HardwareCodeRadioButton;
     internal System.Windows.Forms.TextBox SerialTextBox;
-    private System.Windows.Forms.RadioButton cb4;
+    private System.Windows.Forms.RadioButton ProductKeyRadioButton;
     private System.Windows.Forms.Label label3;
     private System.Windows.Forms.Label label2;
     private System.Windows.Forms.Label label1;
-    private System.Windows.Forms.RadioButton cb3;
+    private System.Windows.Forms.RadioButton TrialRadioButton;
     private System.Windows.Forms.Panel panel1;
-    private System.Windows.Forms.PictureBox pb1;
+    private System.Windows.Forms.PictureBox SidePictureBox;
 }

@@ -18,7 +18,7 @@ public sealed partial class LicenseForm : Form
         PerformTrialActivation();
     }
 
-    private void PictureBox1_Click(object sender, EventArgs e)
+    private void PurchaseButton_Click(object sender, EventArgs e)
     {
         // On .NET Framework, Process.Start uses the shell by default, so the URL opens in the
         // default browser.
@@ -26,12 +26,10 @@ public sealed partial class LicenseForm : Form
     }
 
     // Activate product key or hardware id
-    private void cb2_CheckedChanged(object sender, EventArgs e)
+    private void ReadFileButton_Click(object sender, EventArgs e)
     {
-        // b11 ("Read File") raises this handler. A visible key box means the key is activated;
-        // otherwise the hardware code is activated.
-        bool ch = SerialTextBox.Visible;
-        if (ch == true)
+        // A visible key box means the key is activated; otherwise the hardware code is activated.
+        if (SerialTextBox.Visible)
         {
             PerformSerialActivation();
         }
@@ -128,7 +126,7 @@ public sealed partial class LicenseForm : Form
         else
         {
             this.UseWaitCursor = false;
-            b11.Enabled = true;
+            ReadFileButton.Enabled = true;
             if (this.InvokeRequired)
             {
                 this.Invoke((MethodInvoker)ReadSerial);
@@ -146,8 +144,8 @@ public sealed partial class LicenseForm : Form
         t.TrySetApartmentState(ApartmentState.STA);
         t.Start();
 
-        // Hiding the box sends the next b11 click down the hardware path unless ReadSerial shows
-        // it again.
+        // Hiding the box sends the next Read File click down the hardware path unless ReadSerial
+        // shows it again.
         SerialTextBox.Visible = false;
 
     }
@@ -193,55 +191,45 @@ public sealed partial class LicenseForm : Form
         SerialTextBox.Focus();
     }
 
-    private void TXTRefresh(object sender, EventArgs e)
+    private void TrialRadioButton_CheckedChanged(object sender, EventArgs e)
     {
         TrialButton.Enabled = true;
-        b11.Enabled = false;
+        ReadFileButton.Enabled = false;
         SerialTextBox.Enabled = false;
     }
 
     /// <summary>
-    /// cb4 (product-key option) raises this handler. It enables the key box and b11.
+    /// The product-key option enables the key box and Read File.
     /// </summary>
-    private void cb1_CheckedChanged(object sender, EventArgs e)
+    private void ProductKeyRadioButton_CheckedChanged(object sender, EventArgs e)
     {
         TrialButton.Enabled = false;
-        b11.Enabled = true;
+        ReadFileButton.Enabled = true;
         SerialTextBox.Enabled = true;
     }
 
-    /// <summary>
-    /// cb1 (hardware-code option) raises this handler.
-    /// </summary>
-    private void cb4_CheckedChanged(object sender, EventArgs e)
+    private void HardwareCodeRadioButton_CheckedChanged(object sender, EventArgs e)
     {
         TrialButton.Enabled = false;
-        b11.Enabled = false;
+        ReadFileButton.Enabled = false;
         SerialTextBox.Enabled = false;
     }
 
     /// <summary>
-    /// The Cancel button raises this handler. It opens the license window only while cb1 is
-    /// checked.
+    /// Cancel opens the license window only while the hardware-code option is checked.
     /// </summary>
-    private void cb3_CheckedChanged(object sender, EventArgs e)
+    private void CancelActivationButton_Click(object sender, EventArgs e)
     {
-        bool ch = cb1.Checked;
-        if (ch == true)
+        if (HardwareCodeRadioButton.Checked)
         {
-            LicenseForm2 aa = new LicenseForm2();
-            aa.ShowDialog();
+            LicenseForm2 licenseForm = new LicenseForm2();
+            licenseForm.ShowDialog();
         }
-    }
-
-    private void b11_Click(object sender, EventArgs e)
-    {
-
     }
 
     private void BeginHwidActivation()
     {
-        b11.Enabled = false;
+        ReadFileButton.Enabled = false;
         this.UseWaitCursor = true;
     }
 
@@ -265,6 +253,6 @@ public sealed partial class LicenseForm : Form
         }
         // This runs after the modal window returns, even if this form has just been closed.
         this.UseWaitCursor = false;
-        b11.Enabled = true;
+        ReadFileButton.Enabled = true;
     }
 }

@@ -38,13 +38,13 @@ public class LicenseTests
             form.Show();
             try
             {
-                Gui.Click(Gui.Field<Button>(form, "b14"));
+                Gui.Click(Gui.Field<Button>(form, "PurchaseButton"));
             }
             catch (TargetInvocationException e) when (e.InnerException is Win32Exception)
             {
                 // Mono 6.8 finds xdg-open for a web address but never starts it: its shell execute
                 // reports failure. What shows here is that Purchase asked to open the address.
-                Assert.Contains("LicenseForm.PictureBox1_Click", e.InnerException.StackTrace);
+                Assert.Contains("LicenseForm.PurchaseButton_Click", e.InnerException.StackTrace);
                 return;
             }
 
