@@ -65,16 +65,14 @@ public sealed class LicenseForm2 : Form
 	}
 	private void browseButton_Click (object sender, EventArgs e)
 	{
-		bool flag = openLicenseDialog.ShowDialog() == DialogResult.OK;
-		if (flag)
+		if (openLicenseDialog.ShowDialog() == DialogResult.OK)
 		{
 			licenseFileBox.Text = openLicenseDialog.FileName;
 		}
 	}
 	protected override void Dispose (bool disposing)
 	{
-		bool flag = disposing && components != null;
-		if (flag)
+		if (disposing && components != null)
 		{
 			components.Dispose();
 		}
