@@ -33,14 +33,14 @@ public sealed class MessageSearchForm : Form
     private ColumnHeader columnHeader3;
     private ColumnHeader columnHeader4;
     private ColumnHeader columnHeader5;
-    private RadioButton radioButton6;
-    private RadioButton radioButton9;
-    private RadioButton radioButton3;
+    private RadioButton rbAttachments;
+    private RadioButton rbOnDay;
+    private RadioButton rbAfter;
     private SaveFileDialog saveFileDialog1;
-    private RadioButton radioButton4;
-    private RadioButton radioButton5;
-    private RadioButton radioButton10;
-    private RadioButton radioButton2;
+    private RadioButton rbSubject;
+    private RadioButton rbBefore;
+    private RadioButton rbTo;
+    private RadioButton rbFrom;
     private GroupBox groupBox1;
     private Button btnCancel;
     private Button btnMigrate;
@@ -72,16 +72,16 @@ public sealed class MessageSearchForm : Form
         rootFolder = parentFolder;
         rootFolderPath = parentLabel;
         personalStorage = thisStorage;
-        // The tree is filled here, after InitializeComponent creates treeView1. The Load event is
-        // wired to the empty overload above.
-        treeView1_Load(treeView1, parentFolder);
+        // The tree is filled here, after InitializeComponent creates treeView1. The form's Load
+        // handler below is empty.
+        loadTree(treeView1, parentFolder);
     }
 
-    private void treeView1_Load(object sender, EventArgs e)
+    private void MessageSearchForm_Load(object sender, EventArgs e)
     {
     }
 
-    private void treeView1_Load(TreeView treeview, FolderInfo folder)
+    private void loadTree(TreeView treeview, FolderInfo folder)
     {
         treeview.Nodes.Clear();
         treeview.Nodes.Add(getLoadNode(folder));
@@ -126,7 +126,7 @@ public sealed class MessageSearchForm : Form
             // A search starts only when a text box has content or a date or attachment option is
             // chosen. With an empty text box, Contains("") is true for every string, so a text
             // filter would match every message.
-            if (txtTo.Text == string.Empty && txtFrom.Text == string.Empty && txtSubject.Text == string.Empty && !radioButton5.Checked && !radioButton3.Checked && !radioButton9.Checked && !radioButton6.Checked)
+            if (txtTo.Text == string.Empty && txtFrom.Text == string.Empty && txtSubject.Text == string.Empty && !rbBefore.Checked && !rbAfter.Checked && !rbOnDay.Checked && !rbAttachments.Checked)
             {
                 MessageBox.Show(Convert.ToString(resources.GetObject("str1")), Convert.ToString(resources.GetObject("str8")), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 btnSelect.Enabled = true;
@@ -134,13 +134,13 @@ public sealed class MessageSearchForm : Form
             else
             {
                 searchFolderNames = new List<string>(selectedFolderNames);
-                toChecked = radioButton10.Checked;
-                fromChecked = radioButton2.Checked;
-                subjectChecked = radioButton4.Checked;
-                beforeChecked = radioButton5.Checked;
-                afterChecked = radioButton3.Checked;
-                onDayChecked = radioButton9.Checked;
-                attachmentsChecked = radioButton6.Checked;
+                toChecked = rbTo.Checked;
+                fromChecked = rbFrom.Checked;
+                subjectChecked = rbSubject.Checked;
+                beforeChecked = rbBefore.Checked;
+                afterChecked = rbAfter.Checked;
+                onDayChecked = rbOnDay.Checked;
+                attachmentsChecked = rbAttachments.Checked;
                 toText = txtTo.Text;
                 fromText = txtFrom.Text;
                 subjectText = txtSubject.Text;
@@ -169,14 +169,14 @@ public sealed class MessageSearchForm : Form
         try
         {
             // The list view is cleared before ListMapi so that both start empty together.
-            Invoke(new MethodInvoker(loadListItem));
+            Invoke(new MethodInvoker(clearListAndShowProgress));
             ListMapi.Clear();
-            foreach (string i in searchFolderNames)
+            foreach (string folderName in searchFolderNames)
             {
-                loadFolderData(rootFolder, i);
+                loadFolderData(rootFolder, folderName);
             }
 
-            Invoke(new MethodInvoker(pictureBoxCloseFunc));
+            Invoke(new MethodInvoker(hideProgress));
             if (ListMapi.Count > 0)
             {
                 MessageBox.Show(ListMapi.Count.ToString() + Convert.ToString(resources.GetObject("str3")), Convert.ToString(resources.GetObject("str8")), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -188,7 +188,7 @@ public sealed class MessageSearchForm : Form
 
             // Reset is only useful while a search runs, so it is disabled once results are
             // reported, and Select comes back.
-            Invoke(new MethodInvoker(migrateOnFunc));
+            Invoke(new MethodInvoker(endSearch));
         }
         catch (Exception)
         {
@@ -528,34 +528,34 @@ public sealed class MessageSearchForm : Form
     /// Each filter radio enables only its own input. The attachments radio has no input and no
     /// handler.
     /// </summary>
-    private void radioButton10_CheckedChanged(object sender, EventArgs e)
+    private void rbTo_CheckedChanged(object sender, EventArgs e)
     {
-        txtTo.Enabled = radioButton10.Checked;
+        txtTo.Enabled = rbTo.Checked;
     }
 
-    private void radioButton2_CheckedChanged(object sender, EventArgs e)
+    private void rbFrom_CheckedChanged(object sender, EventArgs e)
     {
-        txtFrom.Enabled = radioButton2.Checked;
+        txtFrom.Enabled = rbFrom.Checked;
     }
 
-    private void radioButton4_CheckedChanged(object sender, EventArgs e)
+    private void rbSubject_CheckedChanged(object sender, EventArgs e)
     {
-        txtSubject.Enabled = radioButton4.Checked;
+        txtSubject.Enabled = rbSubject.Checked;
     }
 
-    private void radioButton5_CheckedChanged(object sender, EventArgs e)
+    private void rbBefore_CheckedChanged(object sender, EventArgs e)
     {
-        dtpEnd.Enabled = radioButton5.Checked;
+        dtpEnd.Enabled = rbBefore.Checked;
     }
 
-    private void radioButton3_CheckedChanged(object sender, EventArgs e)
+    private void rbAfter_CheckedChanged(object sender, EventArgs e)
     {
-        dtpStart.Enabled = radioButton3.Checked;
+        dtpStart.Enabled = rbAfter.Checked;
     }
 
-    private void radioButton9_CheckedChanged(object sender, EventArgs e)
+    private void rbOnDay_CheckedChanged(object sender, EventArgs e)
     {
-        dtpDate.Enabled = radioButton9.Checked;
+        dtpDate.Enabled = rbOnDay.Checked;
     }
 
     private void btnCancel_MouseEnter(object sender, EventArgs e)
@@ -657,22 +657,22 @@ public sealed class MessageSearchForm : Form
         pictureBox1 = new PictureBox();
         btnCancel = new Button();
         groupBox1 = new GroupBox();
-        radioButton4 = new RadioButton();
+        rbSubject = new RadioButton();
         txtTo = new TextBox();
         txtFrom = new TextBox();
         txtSubject = new TextBox();
-        radioButton5 = new RadioButton();
-        radioButton9 = new RadioButton();
+        rbBefore = new RadioButton();
+        rbOnDay = new RadioButton();
         dtpDate = new DateTimePicker();
         btnSelect = new Button();
-        radioButton10 = new RadioButton();
-        radioButton3 = new RadioButton();
+        rbTo = new RadioButton();
+        rbAfter = new RadioButton();
         dtpStart = new DateTimePicker();
         btnReset = new Button();
-        radioButton2 = new RadioButton();
+        rbFrom = new RadioButton();
         btnClear = new Button();
         dtpEnd = new DateTimePicker();
-        radioButton6 = new RadioButton();
+        rbAttachments = new RadioButton();
         btnMigrate = new Button();
         listView1 = new ListView();
         columnHeader1 = new ColumnHeader();
@@ -750,22 +750,22 @@ public sealed class MessageSearchForm : Form
         btnCancel.Click += new EventHandler(this.btnCancel_Click);
         btnCancel.MouseEnter += new EventHandler(this.btnCancel_MouseEnter);
         btnCancel.MouseLeave += new EventHandler(this.btnCancel_MouseLeave);
-        groupBox1.Controls.Add(radioButton4);
+        groupBox1.Controls.Add(rbSubject);
         groupBox1.Controls.Add(txtTo);
         groupBox1.Controls.Add(txtFrom);
         groupBox1.Controls.Add(txtSubject);
-        groupBox1.Controls.Add(radioButton5);
-        groupBox1.Controls.Add(radioButton9);
+        groupBox1.Controls.Add(rbBefore);
+        groupBox1.Controls.Add(rbOnDay);
         groupBox1.Controls.Add(dtpDate);
         groupBox1.Controls.Add(btnSelect);
-        groupBox1.Controls.Add(radioButton10);
-        groupBox1.Controls.Add(radioButton3);
+        groupBox1.Controls.Add(rbTo);
+        groupBox1.Controls.Add(rbAfter);
         groupBox1.Controls.Add(dtpStart);
         groupBox1.Controls.Add(btnReset);
-        groupBox1.Controls.Add(radioButton2);
+        groupBox1.Controls.Add(rbFrom);
         groupBox1.Controls.Add(btnClear);
         groupBox1.Controls.Add(dtpEnd);
-        groupBox1.Controls.Add(radioButton6);
+        groupBox1.Controls.Add(rbAttachments);
         groupBox1.Dock = DockStyle.Top;
         groupBox1.Location = new Point(0, 0);
         groupBox1.Name = Convert.ToString(resources.GetObject("groupBox1.Name"));
@@ -773,14 +773,14 @@ public sealed class MessageSearchForm : Form
         groupBox1.TabIndex = 18;
         groupBox1.TabStop = false;
         groupBox1.Text = Convert.ToString(resources.GetObject("groupBox1.Text"));
-        radioButton4.AutoSize = true;
-        radioButton4.Location = new Point(8, 129);
-        radioButton4.Name = Convert.ToString(resources.GetObject("radioButton4.Name"));
-        radioButton4.Size = new Size(73, 17);
-        radioButton4.TabIndex = 17;
-        radioButton4.Text = Convert.ToString(resources.GetObject("radioButton3.Text"));
-        radioButton4.UseVisualStyleBackColor = true;
-        radioButton4.CheckedChanged += new EventHandler(this.radioButton4_CheckedChanged);
+        rbSubject.AutoSize = true;
+        rbSubject.Location = new Point(8, 129);
+        rbSubject.Name = Convert.ToString(resources.GetObject("radioButton4.Name"));
+        rbSubject.Size = new Size(73, 17);
+        rbSubject.TabIndex = 17;
+        rbSubject.Text = Convert.ToString(resources.GetObject("radioButton3.Text"));
+        rbSubject.UseVisualStyleBackColor = true;
+        rbSubject.CheckedChanged += new EventHandler(this.rbSubject_CheckedChanged);
         txtTo.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
         txtTo.Location = new Point(83, 24);
         txtTo.Name = Convert.ToString(resources.GetObject("txtTo.Name"));
@@ -798,22 +798,22 @@ public sealed class MessageSearchForm : Form
         txtSubject.Name = Convert.ToString(resources.GetObject("txtSubject.Name"));
         txtSubject.Size = new Size(402, 26);
         txtSubject.TabIndex = 1;
-        radioButton5.AutoSize = true;
-        radioButton5.Location = new Point(8, 165);
-        radioButton5.Name = Convert.ToString(resources.GetObject("radioButton5.Name"));
-        radioButton5.Size = new Size(105, 17);
-        radioButton5.TabIndex = 17;
-        radioButton5.Text = Convert.ToString(resources.GetObject("radioButton5.Text"));
-        radioButton5.UseVisualStyleBackColor = true;
-        radioButton5.CheckedChanged += new EventHandler(this.radioButton5_CheckedChanged);
-        radioButton9.AutoSize = true;
-        radioButton9.Location = new Point(316, 167);
-        radioButton9.Name = Convert.ToString(resources.GetObject("radioButton9.Name"));
-        radioButton9.Size = new Size(88, 17);
-        radioButton9.TabIndex = 15;
-        radioButton9.Text = Convert.ToString(resources.GetObject("radioButton9.Text"));
-        radioButton9.UseVisualStyleBackColor = true;
-        radioButton9.CheckedChanged += new EventHandler(this.radioButton9_CheckedChanged);
+        rbBefore.AutoSize = true;
+        rbBefore.Location = new Point(8, 165);
+        rbBefore.Name = Convert.ToString(resources.GetObject("radioButton5.Name"));
+        rbBefore.Size = new Size(105, 17);
+        rbBefore.TabIndex = 17;
+        rbBefore.Text = Convert.ToString(resources.GetObject("radioButton5.Text"));
+        rbBefore.UseVisualStyleBackColor = true;
+        rbBefore.CheckedChanged += new EventHandler(this.rbBefore_CheckedChanged);
+        rbOnDay.AutoSize = true;
+        rbOnDay.Location = new Point(316, 167);
+        rbOnDay.Name = Convert.ToString(resources.GetObject("radioButton9.Name"));
+        rbOnDay.Size = new Size(88, 17);
+        rbOnDay.TabIndex = 15;
+        rbOnDay.Text = Convert.ToString(resources.GetObject("radioButton9.Text"));
+        rbOnDay.UseVisualStyleBackColor = true;
+        rbOnDay.CheckedChanged += new EventHandler(this.rbOnDay_CheckedChanged);
         dtpDate.Enabled = false;
         dtpDate.Location = new Point(406, 165);
         dtpDate.Name = Convert.ToString(resources.GetObject("dtpDate.Name"));
@@ -832,24 +832,24 @@ public sealed class MessageSearchForm : Form
         btnSelect.Click += new EventHandler(this.btnSelect_Click);
         btnSelect.MouseEnter += new EventHandler(this.btnSelect_MouseEnter);
         btnSelect.MouseLeave += new EventHandler(this.btnSelect_MouseLeave);
-        radioButton10.AutoSize = true;
-        radioButton10.Checked = true;
-        radioButton10.Location = new Point(13, 28);
-        radioButton10.Name = Convert.ToString(resources.GetObject("radioButton10.Name"));
-        radioButton10.Size = new Size(40, 17);
-        radioButton10.TabIndex = 15;
-        radioButton10.TabStop = true;
-        radioButton10.Text = Convert.ToString(resources.GetObject("radioButton1.Text"));
-        radioButton10.UseVisualStyleBackColor = true;
-        radioButton10.CheckedChanged += new EventHandler(this.radioButton10_CheckedChanged);
-        radioButton3.AutoSize = true;
-        radioButton3.Location = new Point(9, 204);
-        radioButton3.Name = Convert.ToString(resources.GetObject("radioButton3.Name"));
-        radioButton3.Size = new Size(96, 17);
-        radioButton3.TabIndex = 15;
-        radioButton3.Text = Convert.ToString(resources.GetObject("radioButton7.Text"));
-        radioButton3.UseVisualStyleBackColor = true;
-        radioButton3.CheckedChanged += new EventHandler(this.radioButton3_CheckedChanged);
+        rbTo.AutoSize = true;
+        rbTo.Checked = true;
+        rbTo.Location = new Point(13, 28);
+        rbTo.Name = Convert.ToString(resources.GetObject("radioButton10.Name"));
+        rbTo.Size = new Size(40, 17);
+        rbTo.TabIndex = 15;
+        rbTo.TabStop = true;
+        rbTo.Text = Convert.ToString(resources.GetObject("radioButton1.Text"));
+        rbTo.UseVisualStyleBackColor = true;
+        rbTo.CheckedChanged += new EventHandler(this.rbTo_CheckedChanged);
+        rbAfter.AutoSize = true;
+        rbAfter.Location = new Point(9, 204);
+        rbAfter.Name = Convert.ToString(resources.GetObject("radioButton3.Name"));
+        rbAfter.Size = new Size(96, 17);
+        rbAfter.TabIndex = 15;
+        rbAfter.Text = Convert.ToString(resources.GetObject("radioButton7.Text"));
+        rbAfter.UseVisualStyleBackColor = true;
+        rbAfter.CheckedChanged += new EventHandler(this.rbAfter_CheckedChanged);
         dtpStart.Enabled = false;
         dtpStart.Location = new Point(113, 203);
         dtpStart.Name = Convert.ToString(resources.GetObject("dtpStart.Name"));
@@ -869,14 +869,14 @@ public sealed class MessageSearchForm : Form
         btnReset.Click += new EventHandler(this.btnReset_Click);
         btnReset.MouseEnter += new EventHandler(this.btnReset_MouseEnter);
         btnReset.MouseLeave += new EventHandler(this.btnReset_MouseLeave);
-        radioButton2.AutoSize = true;
-        radioButton2.Location = new Point(12, 77);
-        radioButton2.Name = Convert.ToString(resources.GetObject("radioButton2.Name"));
-        radioButton2.Size = new Size(56, 17);
-        radioButton2.TabIndex = 15;
-        radioButton2.Text = Convert.ToString(resources.GetObject("radioButton2.Text"));
-        radioButton2.UseVisualStyleBackColor = true;
-        radioButton2.CheckedChanged += new EventHandler(this.radioButton2_CheckedChanged);
+        rbFrom.AutoSize = true;
+        rbFrom.Location = new Point(12, 77);
+        rbFrom.Name = Convert.ToString(resources.GetObject("radioButton2.Name"));
+        rbFrom.Size = new Size(56, 17);
+        rbFrom.TabIndex = 15;
+        rbFrom.Text = Convert.ToString(resources.GetObject("radioButton2.Text"));
+        rbFrom.UseVisualStyleBackColor = true;
+        rbFrom.CheckedChanged += new EventHandler(this.rbFrom_CheckedChanged);
         btnClear.BackColor = Color.FromArgb(53, 146, 161);
         btnClear.FlatStyle = FlatStyle.Flat;
         btnClear.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -895,13 +895,13 @@ public sealed class MessageSearchForm : Form
         dtpEnd.Name = Convert.ToString(resources.GetObject("dtpEnd.Name"));
         dtpEnd.Size = new Size(200, 20);
         dtpEnd.TabIndex = 14;
-        radioButton6.AutoSize = true;
-        radioButton6.Location = new Point(318, 204);
-        radioButton6.Name = Convert.ToString(resources.GetObject("radioButton6.Name"));
-        radioButton6.Size = new Size(106, 17);
-        radioButton6.TabIndex = 15;
-        radioButton6.Text = Convert.ToString(resources.GetObject("radioButton6.Text"));
-        radioButton6.UseVisualStyleBackColor = true;
+        rbAttachments.AutoSize = true;
+        rbAttachments.Location = new Point(318, 204);
+        rbAttachments.Name = Convert.ToString(resources.GetObject("radioButton6.Name"));
+        rbAttachments.Size = new Size(106, 17);
+        rbAttachments.TabIndex = 15;
+        rbAttachments.Text = Convert.ToString(resources.GetObject("radioButton6.Text"));
+        rbAttachments.UseVisualStyleBackColor = true;
         btnMigrate.BackColor = Color.FromArgb(53, 146, 161);
         btnMigrate.FlatStyle = FlatStyle.Flat;
         btnMigrate.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -961,7 +961,7 @@ public sealed class MessageSearchForm : Form
         Name = Convert.ToString(resources.GetObject("str163"));
         StartPosition = FormStartPosition.CenterScreen;
         Text = Convert.ToString(resources.GetObject("btnSelect.Text"));
-        Load += new EventHandler(this.treeView1_Load);
+        Load += new EventHandler(this.MessageSearchForm_Load);
         splitContainer1.Panel1.ResumeLayout(false);
         splitContainer1.Panel2.ResumeLayout(false);
         splitContainer1.Panel2.PerformLayout();
@@ -973,18 +973,18 @@ public sealed class MessageSearchForm : Form
         ResumeLayout(false);
     }
 
-    private void loadListItem()
+    private void clearListAndShowProgress()
     {
         listView1.Items.Clear();
         pictureBox1.Visible = true;
     }
 
-    private void pictureBoxCloseFunc()
+    private void hideProgress()
     {
         pictureBox1.Visible = false;
     }
 
-    private void migrateOnFunc()
+    private void endSearch()
     {
         btnReset.Enabled = false;
         btnSelect.Enabled = true;

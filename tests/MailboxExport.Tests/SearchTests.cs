@@ -31,7 +31,7 @@ public class SearchTests : IDisposable
     public void FindsTheMessagesOfASenderInAFolder()
     {
         Check("Archive");
-        Gui.Field<RadioButton>(form, "radioButton2").Checked = true;
+        Gui.Field<RadioButton>(form, "rbFrom").Checked = true;
         Gui.Field<TextBox>(form, "txtFrom").Text = "ali";
 
         ListViewItem item = Assert.Single(Search());
@@ -59,15 +59,15 @@ public class SearchTests : IDisposable
 
     /// <summary>Each filter over the folders given; every row as "subject:icon".</summary>
     [Theory]
-    [InlineData("radioButton10", "txtTo", "carol", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3")]
-    [InlineData("radioButton2", "txtFrom", "ali", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Old minutes:1")]
-    [InlineData("radioButton2", "txtFrom", "example.com", "Inbox", "Your account summary:0")]
-    [InlineData("radioButton4", "txtSubject", "REPORT", "Projects,Sent Items,Archive", "Re: Quarterly report:0")]
-    [InlineData("radioButton5", "dtpEnd", "2026-11-01T00:00:00Z", "Projects,Sent Items,Archive", "Old minutes:1|Holiday photos:3")]
-    [InlineData("radioButton3", "dtpStart", "2026-11-05T12:00:00Z", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Budget figures \"final\":0")]
-    [InlineData("radioButton9", "dtpDate", "2026-11-02T10:02:00Z", "Projects,Sent Items,Archive", "Re: Quarterly report:0")]
-    [InlineData("radioButton6", null, null, "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Old minutes:1|Holiday photos:3")]
-    [InlineData("radioButton6", null, null, "Inbox", "Quarterly report:1|Project kickoff, agenda: draft:3")]
+    [InlineData("rbTo", "txtTo", "carol", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3")]
+    [InlineData("rbFrom", "txtFrom", "ali", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Old minutes:1")]
+    [InlineData("rbFrom", "txtFrom", "example.com", "Inbox", "Your account summary:0")]
+    [InlineData("rbSubject", "txtSubject", "REPORT", "Projects,Sent Items,Archive", "Re: Quarterly report:0")]
+    [InlineData("rbBefore", "dtpEnd", "2026-11-01T00:00:00Z", "Projects,Sent Items,Archive", "Old minutes:1|Holiday photos:3")]
+    [InlineData("rbAfter", "dtpStart", "2026-11-05T12:00:00Z", "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Budget figures \"final\":0")]
+    [InlineData("rbOnDay", "dtpDate", "2026-11-02T10:02:00Z", "Projects,Sent Items,Archive", "Re: Quarterly report:0")]
+    [InlineData("rbAttachments", null, null, "Projects,Sent Items,Archive", "Project kickoff, agenda: draft:3|Old minutes:1|Holiday photos:3")]
+    [InlineData("rbAttachments", null, null, "Inbox", "Quarterly report:1|Project kickoff, agenda: draft:3")]
     public void FiltersBy(string radio, string input, string value, string folders, string expected)
     {
         Check(folders.Split(','));
@@ -90,7 +90,7 @@ public class SearchTests : IDisposable
     public void KeepsTheFilterThatTheSearchStartedWith()
     {
         Check("Archive");
-        Gui.Field<RadioButton>(form, "radioButton2").Checked = true;
+        Gui.Field<RadioButton>(form, "rbFrom").Checked = true;
         TextBox from = Gui.Field<TextBox>(form, "txtFrom");
         from.Text = "ali";
 
@@ -108,7 +108,7 @@ public class SearchTests : IDisposable
         TreeNode top = tree.TopNode;
         Assert.NotSame(tree.Nodes[0], top);
         top.Checked = true;
-        Gui.Field<RadioButton>(form, "radioButton4").Checked = true;
+        Gui.Field<RadioButton>(form, "rbSubject").Checked = true;
         Gui.Field<TextBox>(form, "txtSubject").Text = "folder";
 
         Assert.Equal(top.Name, Assert.Single(Search()).SubItems[3].Text);
@@ -121,7 +121,7 @@ public class SearchTests : IDisposable
         untitled.Headers.Remove(HeaderId.Subject);
         Open(TestMailbox.Write(TestMailbox.NewFolder(), new[] { untitled, TestMailbox.Message("Weekly report") }));
         Check("Inbox");
-        Gui.Field<RadioButton>(form, "radioButton4").Checked = true;
+        Gui.Field<RadioButton>(form, "rbSubject").Checked = true;
         Gui.Field<TextBox>(form, "txtSubject").Text = "report";
 
         Assert.Equal("Weekly report", Assert.Single(Search()).SubItems[3].Text);
@@ -135,7 +135,7 @@ public class SearchTests : IDisposable
         Assert.Single(watcher.Messages);
 
         Check("Archive");
-        Gui.Field<RadioButton>(form, "radioButton6").Checked = true;
+        Gui.Field<RadioButton>(form, "rbAttachments").Checked = true;
         Search()[0].Checked = true;
         Gui.Click(export);
 
