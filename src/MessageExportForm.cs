@@ -69,36 +69,36 @@ public sealed class MessageExportForm : System.Windows.Forms.Form
     /// Hovering over a button swaps its back and fore colours. The matching Leave handler sets them
     /// the other way round.
     /// </summary>
-    private void button2_MouseEnter(object sender, EventArgs e)
+    private void btnCancel_MouseEnter(object sender, EventArgs e)
     {
         btnCancel.BackColor = System.Drawing.Color.FromArgb(67, 130, 197);
         btnCancel.ForeColor = System.Drawing.Color.White;
     }
 
-    private void button2_MouseLeave(object sender, EventArgs e)
+    private void btnCancel_MouseLeave(object sender, EventArgs e)
     {
         btnCancel.BackColor = System.Drawing.Color.White;
         btnCancel.ForeColor = System.Drawing.Color.FromArgb(67, 130, 197);
     }
 
-    private void button2_Click(object sender, EventArgs e)
+    private void btnCancel_Click(object sender, EventArgs e)
     {
         this.DialogResult = DialogResult.Cancel;
     }
 
-    private void button1_MouseEnter(object sender, EventArgs e)
+    private void btnOk_MouseEnter(object sender, EventArgs e)
     {
         btnOk.BackColor = System.Drawing.Color.FromArgb(67, 130, 197);
         btnOk.ForeColor = System.Drawing.Color.White;
     }
 
-    private void button1_MouseLeave(object sender, EventArgs e)
+    private void btnOk_MouseLeave(object sender, EventArgs e)
     {
         btnOk.BackColor = System.Drawing.Color.White;
         btnOk.ForeColor = System.Drawing.Color.FromArgb(67, 130, 197);
     }
 
-    private void button1_Click(object sender, EventArgs e)
+    private void btnOk_Click(object sender, EventArgs e)
     {
         // A missing license is handled like a demo license: both open activation and leave without
         // exporting.
@@ -132,51 +132,51 @@ public sealed class MessageExportForm : System.Windows.Forms.Form
             // which is passed as the last argument.
             if (cmbpst.SelectedItem == (object)ResourceStrings.pt1)
             {
-                FormatExportForm ss = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt2);
-                ss.ShowDialog();
-                ss.Dispose();
+                FormatExportForm exportForm = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt2);
+                exportForm.ShowDialog();
+                exportForm.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt3)
             {
-                FormatExportForm ss = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt4);
-                ss.ShowDialog();
-                ss.Dispose();
+                FormatExportForm exportForm = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt4);
+                exportForm.ShowDialog();
+                exportForm.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt5)
             {
-                FormatExportForm s3 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt6);
-                s3.ShowDialog();
-                s3.Dispose();
+                FormatExportForm exportForm = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt6);
+                exportForm.ShowDialog();
+                exportForm.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt7)
             {
-                FormatExportForm s4 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt8);
-                s4.ShowDialog();
-                s4.Dispose();
+                FormatExportForm exportForm = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt8);
+                exportForm.ShowDialog();
+                exportForm.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt9)
             {
-                FormatExportForm s50 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt10);
-                s50.ShowDialog();
-                s50.Dispose();
+                FormatExportForm exportForm = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt10);
+                exportForm.ShowDialog();
+                exportForm.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt11)
             {
-                FormatExportForm s6 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt12);
-                s6.ShowDialog();
-                s6.Dispose();
+                FormatExportForm exportForm = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt12);
+                exportForm.ShowDialog();
+                exportForm.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt13)
             {
-                FormatExportForm s7 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt14);
-                s7.ShowDialog();
-                s7.Dispose();
+                FormatExportForm exportForm = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt14);
+                exportForm.ShowDialog();
+                exportForm.Dispose();
             }
             else if (cmbpst.SelectedItem == (object)ResourceStrings.pt15)
             {
-                FormatExportForm s8 = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt16);
-                s8.ShowDialog();
-                s8.Dispose();
+                FormatExportForm exportForm = new FormatExportForm(listMsg, cmbfile.Text, pstpath, Fpath, Fname, ResourceStrings.pt16);
+                exportForm.ShowDialog();
+                exportForm.Dispose();
             }
             else
             {
@@ -246,7 +246,7 @@ public sealed class MessageExportForm : System.Windows.Forms.Form
         this.btnCancel.TabIndex = 35;
         this.btnCancel.Text = ResourceStrings.GetString(-824171846);
         this.btnCancel.UseVisualStyleBackColor = false;
-        this.btnCancel.Click += new System.EventHandler(this.button2_Click);
+        this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
         // 
         // btnOk
         // 
@@ -261,7 +261,7 @@ public sealed class MessageExportForm : System.Windows.Forms.Form
         this.btnOk.TabIndex = 36;
         this.btnOk.Text = ResourceStrings.GetString(-824176384);
         this.btnOk.UseVisualStyleBackColor = false;
-        this.btnOk.Click += new System.EventHandler(this.button1_Click);
+        this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
         // 
         // grpFileName
         // 
